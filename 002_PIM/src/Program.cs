@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+
+
+namespace PIM
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must run before the first form is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new PimForm());
+        }
+    }
+}
