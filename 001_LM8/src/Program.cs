@@ -348,7 +348,7 @@ namespace LM8
             string[] args = Environment.GetCommandLineArgs();
             cmdOptions option = new cmdOptions();
 
-            if (CommandLine.Parser.Default.ParseArguments(args, option))
+            if (CommandLine.Parser.Default.ParseArguments(() => option, args).Tag == ParserResultType.Parsed)
             {
                 //if querying band plan or SAS plan, set the return methods directly to those
                 if (option.bandList != null)
