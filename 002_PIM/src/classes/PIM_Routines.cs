@@ -115,11 +115,12 @@ namespace classes
                 for (int c = 0; c < rx.Length; c++)
                     if (Math.Abs(product - rx[c]) < tolerance[c])
                     {
+                        // The positive terms first, e.g. 2*450.5-450.3.
                         string source = "";
-                        for (int i = 0; i < size; i++)
+                        foreach (int i in Enumerable.Range(0, size).OrderBy(i => coefficients[i] < 0))
                         {
                             int k = coefficients[i];
-                            source += (k < 0 ? "-" : i > 0 ? "+" : "") + (Math.Abs(k) > 1 ? Math.Abs(k) + "*" : "") + freqs[subset[i]];
+                            source += (k < 0 ? "-" : source.Length > 0 ? "+" : "") + (Math.Abs(k) > 1 ? Math.Abs(k) + "*" : "") + freqs[subset[i]];
                         }
                         found.Add(new IMP
                         {
