@@ -31,7 +31,8 @@ namespace SuiteTests
 
         public void Dispose()
         {
-            stub.Kill();
+            if (!stub.HasExited)
+                stub.Kill();
             stub.WaitForExit();
         }
 
