@@ -45,24 +45,27 @@ namespace ICSRRLPlugin.Classes
             fdcAnalysisList = new List<fdcChannelResult>();
             stationTxFreqs = stations.Where(s => s.DEVICE_TYPE == "T").Select(s => MOB_STATION.toDouble(s.FREQUENCY)).ToList();
 
+            // Each station's distance to the site, frequency and EIRP (NaN when unknown), once.
+            var measured = stations.Select(s =>
+            {
+                double eirp;
+                if (!double.TryParse(s.EIRP, NumberStyles.Float, CultureInfo.InvariantCulture, out eirp))
+                    eirp = double.NaN;
+                return new { km = CullConfig.propSite.distanceKm(s), freq = MOB_STATION.toDouble(s.FREQUENCY), eirp };
+            }).ToList();
+
             foreach (ASSIGNMENT_CHANNELS tx in txList)
             {
                 ASSIGNMENT_CHANNELS rx = rxList.FirstOrDefault(r => r.ACN_int == tx.ACN_int) ?? tx;
                 fdcChannelResult result = new fdcChannelResult { acn = tx.ACN_int, tx_freq_hz = tx.Centre_frequency_int64, rx_freq_hz = rx.Centre_frequency_int64, nearestCoChannel_km = CullConfig.cull_radius };
-                foreach (MOB_STATION station in stations)
+                foreach (var station in measured)
                 {
-                    double km = CullConfig.propSite.distanceKm(station);
-                    double freq = MOB_STATION.toDouble(station.FREQUENCY);
-                    double offset = Math.Min(Math.Abs(freq - result.tx_freq_hz), Math.Abs(freq - result.rx_freq_hz));
-                    double eirp;
-                    if (!double.TryParse(station.EIRP, NumberStyles.Float, CultureInfo.InvariantCulture, out eirp))
-                        eirp = double.NaN;
-
+                    double offset = Math.Min(Math.Abs(station.freq - result.tx_freq_hz), Math.Abs(station.freq - result.rx_freq_hz));
                     if (offset < halfBw)
-                        result.nearestCoChannel_km = Math.Min(result.nearestCoChannel_km, Math.Round(km, 2));
-                    if (km < fdc.getRequiredDistanceKm(offset, eirp))
+                        result.nearestCoChannel_km = Math.Min(result.nearestCoChannel_km, Math.Round(station.km, 2));
+                    if (station.km < fdc.getRequiredDistanceKm(offset, station.eirp))
                         result.fdcViolations++;
-                    if (km <= CullConfig.cull_radius && offset <= CullConfig.cull_freq_range)
+                    if (station.km <= CullConfig.cull_radius && offset <= CullConfig.cull_freq_range)
                         result.stnWithinCullRange++;
                 }
                 fdcAnalysisList.Add(result);
