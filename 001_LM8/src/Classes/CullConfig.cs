@@ -5,17 +5,18 @@ namespace ICSRRL.Classes
 {
     /// <summary>
     /// Settings of the current analysis: band, FDC rule set, proposal site and cull window.
+    /// GlobalConfig.ResetAll sets their defaults.
     /// </summary>
     public static class CullConfig
     {
         public static long band_id;
         public static int freq_dist_combo_id;
         /// <summary>Number of ranked channels printed.</summary>
-        public static int ch_number_limit = 5;
+        public static int ch_number_limit;
         /// <summary>Bandwidth of the proposed channel, Hz.</summary>
-        public static double prop_channel_bw = 12500;
+        public static double prop_channel_bw;
         /// <summary>The proposal site.</summary>
-        public static MOB_STATION propSite = new MOB_STATION();
+        public static MOB_STATION propSite;
         /// <summary>Cull radius, km.</summary>
         public static double cull_radius;
         /// <summary>Cull frequency range, Hz.</summary>
