@@ -17,10 +17,7 @@ namespace SuiteTests
         /// </summary>
         private static void InDialog(Ui ui, string planPath, Action<FrequencyAssignment> script)
         {
-            PimForm form = new PimForm { key = "pim-v1-enabled" };
-            form.Show();
-            ui.Answers.Enqueue(planPath);
-            Ui.Click(form, "loadChannelPlanToolStripMenuItem");
+            PimForm form = PimFormTests.OpenWithPlan(ui, planPath);
             ui.Messages.Clear();
             ExceptionDispatchInfo failure = null;
             ui.OnForm = f =>

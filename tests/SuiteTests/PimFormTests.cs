@@ -21,7 +21,7 @@ namespace SuiteTests
             return form;
         }
 
-        private static PimForm OpenWithPlan(Ui ui, string path)
+        internal static PimForm OpenWithPlan(Ui ui, string path)
         {
             PimForm form = Open();
             ui.Answers.Enqueue(path);
