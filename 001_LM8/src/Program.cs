@@ -58,7 +58,7 @@ namespace LM8
                 // The band list is fetched again here only to print the selected band's
                 // description.
                 if (getBandPlanList(bandList) > 0)
-                    Console.WriteLine("Selected band segment: {0}", bandList.Where(i => i.ID == Convert.ToInt32(CullConfig.band_id)).FirstOrDefault().Description);
+                    Console.WriteLine("Selected band segment: {0}", bandList.Where(i => i.ID == Convert.ToInt32(CullConfig.band_id)).FirstOrDefault()?.Description);
                 else
                     Console.WriteLine("Unable to access band list");
 
@@ -70,6 +70,11 @@ namespace LM8
                     {
                         Console.WriteLine("TX channels: {0} RX channels: {1}", ChannelListTx.Count, ChannelListRx.Count);
                     }
+                }
+                else
+                {
+                    Console.WriteLine("No TX or RX channels in the channel plan of band {0}", CullConfig.band_id);
+                    return -2;
                 }
                 //lets keep the project stations into the station list variable - because this list will be refresh by CULL radius
                 List<MOB_STATION> projectStations = new List<MOB_STATION>();
@@ -116,8 +121,7 @@ namespace LM8
                     {
                         Console.WriteLine("The file could not be read. Close it and try again.");
                         Console.WriteLine(e.Message);
-                        // A file that cannot be opened ends the run with 0, not a negative code.
-                        return 0;
+                        return -1;
                     }
                 }
 
@@ -133,9 +137,7 @@ namespace LM8
                 CullConfig.SetCullRadius(fdc.getBandCullDistance());
                 CullConfig.SetCullFreqRange(fdc.getBandCullFreq());
 
-                // Assumes both channel lists are non-empty and sorted by ACN; an empty Tx or Rx
-                // list makes First() throw here, since nothing above stops when the channel lists
-                // come back empty.
+                // Both channel lists are non-empty (checked above) and sorted by ACN.
                 CullConfig.SetLowDuplex(ChannelListTx.First().Centre_frequency_int64, ChannelListRx.First().Centre_frequency_int64, ChannelListTx.First().ACN_int);
                 CullConfig.SetHighDuplex(ChannelListTx.Last().Centre_frequency_int64, ChannelListRx.Last().Centre_frequency_int64, ChannelListTx.Last().ACN_int);
 
@@ -325,6 +327,7 @@ namespace LM8
                     catch (Exception e)
                     {
                         Console.WriteLine(e.Message);
+                        return -1;
                     }
                 }
 

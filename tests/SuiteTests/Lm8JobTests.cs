@@ -104,11 +104,14 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void UnknownSiteAndMissingIdsEndTheRun()
+        public void UnknownSiteOrBandAndMissingIdsEndTheRun()
         {
             var run = Lm8("-s", "999", "-b", "1", "-c", "2");
             Assert.Equal(253, run.Item1);
             Assert.Equal("No site records with matching ID", run.Item2.Trim());
+            run = Lm8("-s", "101", "-b", "99", "-c", "2");
+            Assert.Equal(254, run.Item1);
+            Assert.Equal(new[] { "Selected band segment: ", "No TX or RX channels in the channel plan of band 99" }, run.Item2.Trim().Split('\n'));
             Assert.Equal(255, Lm8("-s", "101", "-c", "2").Item1);
             Assert.Equal(255, Lm8("-s", "101", "-b", "1").Item1);
         }
@@ -154,7 +157,7 @@ namespace SuiteTests
             Assert.Equal(csv, File.ReadAllLines(Path.Combine(dir, "out.csv")));
 
             var missing = ApiStub.Lm8(dir, "-f", "missing.csv", "-b", "1", "-c", "2");
-            Assert.Equal(0, missing.Item1);
+            Assert.Equal(255, missing.Item1);
             Assert.Contains("The file could not be read. Close it and try again.", missing.Item2);
         }
     }
