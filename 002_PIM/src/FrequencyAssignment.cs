@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Security;
@@ -148,7 +149,7 @@ namespace PIM
 
             m_oWorker.WorkerReportsProgress = true;
             m_oWorker.WorkerSupportsCancellation = true;
-            m_oWorker.RunWorkerAsync();
+            m_oWorker.RunWorkerAsync(existingChannelList.ToList());
         }
 
         private void m_oWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -239,6 +240,8 @@ namespace PIM
             // Parsed on the worker thread at the start of each run. Text that is not a number
             // throws here, and the run ends in the e.Error branch of m_oWorker_RunWorkerCompleted.
             double miniSeparation = Double.Parse(miniFreqSepTextBox.Text);
+            // The existing channels as the run started; the context menus change only the next run's.
+            List<classes.TxRxPair> existingChannels = (List<classes.TxRxPair>)e.Argument;
             while (availableChannelQueue.Count > 0)
             {
                 startTime = DateTime.Now;
@@ -253,7 +256,7 @@ namespace PIM
                 // Strict less-than: a gap equal to the minimum still passes. With min 1, existing
                 // tx 450.0 and candidate 451.0 give |1.0| < 1, which is false, so the candidate is
                 // evaluated.
-                foreach (classes.TxRxPair et in existingChannelList)
+                foreach (classes.TxRxPair et in existingChannels)
                     if (Math.Abs(et.tx - channel.tx) < miniSeparation)
                         nearExisting = true;
                 // A channel that is too close adds no assignment and sends no progress report, so
@@ -277,10 +280,10 @@ namespace PIM
                                 continue;
                         }
 
-                    // Work on a copy so adding the candidate leaves existingChannelList unchanged.
+                    // Work on a copy so adding the candidate leaves existingChannels unchanged.
                     // The candidate must go last, because every grid row reads tx and name from
                     // channelList[Count - 1].
-                    List<classes.TxRxPair> candidateChannelList = this.existingChannelList.ToList();
+                    List<classes.TxRxPair> candidateChannelList = existingChannels.ToList();
                     candidateChannelList.Add(channel);
                     List<classes.IMP> hitList;
 
@@ -312,7 +315,7 @@ namespace PIM
                                 // existing rx 451.03 tol 0.05 restores it.
                                 if (Math.Abs((hit.product - channel.rx)) < channel.tolerance)
                                     hit.hit = false;
-                                foreach (classes.TxRxPair et in this.existingChannelList)
+                                foreach (classes.TxRxPair et in existingChannels)
                                     if (et.existing == 1 && Math.Abs((hit.product - et.rx)) < et.tolerance)
                                         hit.hit = true;
                             }
@@ -386,7 +389,7 @@ namespace PIM
                     foreach (DataGridViewCell cell in row.Cells)
                     {
                         if (cell.Value != null)
-                            columnNames = columnNames + cell.Value.ToString().Replace(',', ';').Replace('"', ' ') + ",";
+                            columnNames = columnNames + Convert.ToString(cell.Value, CultureInfo.InvariantCulture).Replace(',', ';').Replace('"', ' ') + ",";
                         else
                             columnNames += ",";
                     }
@@ -430,7 +433,7 @@ namespace PIM
                     // exception and are skipped, and loading continues.
                     try
                     {
-                        exclusionList.Add(new classes.Exclusion(Convert.ToDouble(fields[0]),Convert.ToDouble(fields[1])));
+                        exclusionList.Add(new classes.Exclusion(Convert.ToDouble(fields[0], CultureInfo.InvariantCulture),Convert.ToDouble(fields[1], CultureInfo.InvariantCulture)));
                     }
                     catch(Exception ex2)
                     {
@@ -596,7 +599,7 @@ namespace PIM
                     foreach (DataGridViewCell cell in row.Cells)
                     {
                         if (cell.Value != null)
-                            columnNames = columnNames + cell.Value.ToString().Replace(',', ';').Replace('"', ' ') + ",";
+                            columnNames = columnNames + Convert.ToString(cell.Value, CultureInfo.InvariantCulture).Replace(',', ';').Replace('"', ' ') + ",";
                         else
                             columnNames += ",";
                     }

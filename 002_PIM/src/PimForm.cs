@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security;
@@ -103,7 +104,7 @@ namespace PIM
                         // count++ is the last argument, so it only advances when every conversion
                         // succeeded. The ids are therefore consecutive over the accepted rows:
                         // with rows 1 and 3 valid, they get ids 1 and 2.
-                        channelPlanList.Add(new TxRxPair(Convert.ToDouble(fields[0]), Convert.ToDouble(fields[1]), Convert.ToDouble(fields[2]), fields[3], Convert.ToInt16(fields[4]), count++));
+                        channelPlanList.Add(new TxRxPair(Convert.ToDouble(fields[0], CultureInfo.InvariantCulture), Convert.ToDouble(fields[1], CultureInfo.InvariantCulture), Convert.ToDouble(fields[2], CultureInfo.InvariantCulture), fields[3], Convert.ToInt16(fields[4]), count++));
                     }
                     catch (Exception eX)
                     {
@@ -191,6 +192,7 @@ namespace PIM
             
             frmFrequencyAssignment.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             DialogResult result = frmFrequencyAssignment.ShowDialog();
+            frmFrequencyAssignment.Dispose();
             if (result != DialogResult.OK)
             {
                 return;
@@ -232,7 +234,7 @@ namespace PIM
                 // order, frequency count and hit flag.
                 foreach (IMP IMPitem in pimIntermodList)
                 {
-                    sw.WriteLine(IMPitem.product.ToString() + "," + IMPitem.source.Replace('*', 'x') + "," + IMPitem.order + "," + IMPitem.nbrFreq + "," + IMPitem.hit.ToString());
+                    sw.WriteLine(IMPitem.product.ToString(CultureInfo.InvariantCulture) + "," + IMPitem.source.Replace('*', 'x') + "," + IMPitem.order + "," + IMPitem.nbrFreq + "," + IMPitem.hit.ToString());
 
                 }
                 MessageBox.Show("Done");

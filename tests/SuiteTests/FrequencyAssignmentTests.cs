@@ -132,6 +132,28 @@ namespace SuiteTests
         }
 
         [Fact]
+        public void AChannelMovedDuringARunCountsFromTheNextRun()
+        {
+            // Twelve existing and three proposed channels, whose products land on each other's Rx.
+            string path = PimFormTests.PlanFile(Enumerable.Range(0, 15).Select(i => (450 + i * 0.1) + "," + (451 + i * 0.1) + ",0.0125,ch" + i + "," + (i < 12 ? 1 : 0)));
+            using (Ui ui = new Ui())
+            {
+                InDialog(ui, path, dialog =>
+                {
+                    Calculate(dialog, "0");
+                    var hits = Ui.Rows(dialog, "proposedChannelsGridView").Select(r => (int)r[0]).ToList();
+                    Ui.Click(dialog, "CalculateBotton");
+                    Select(dialog, "availableChannelsDataGridView", 2);
+                    Ui.Click(dialog, "addToAssignmentToolStripMenuItem");
+                    Ui.Until(() => Ui.Get<Button>(dialog, "CalculateBotton").Enabled);
+                    Assert.Equal("Calculations Completed...", ui.Messages.Last());
+                    Assert.Equal(hits, Ui.Rows(dialog, "proposedChannelsGridView").Select(r => (int)r[0]));
+                    dialog.Close();
+                });
+            }
+        }
+
+        [Fact]
         public void ExclusionListSkipsTheExcludedCandidate()
         {
             using (Ui ui = new Ui())
@@ -139,7 +161,7 @@ namespace SuiteTests
                 InDialog(ui, plan, dialog =>
                 {
                     ui.Answers.Enqueue(Ui.Repo("002_PIM/examples/exclusions.csv"));
-                    Ui.Click(dialog, "loadExclusionListToolStripMenuItem");
+                    Ui.InCulture("de-DE", () => Ui.Click(dialog, "loadExclusionListToolStripMenuItem"));
                     Assert.Contains("FormatException", ui.Messages[0]);
                     Assert.Equal("1 excluded frequencies loaded.", ui.Messages[1]);
                     Ui.Click(dialog, "skipAvailableChannelsIfInExclusionListToolStripMenuItem");
@@ -175,9 +197,12 @@ namespace SuiteTests
                     Assert.Equal(0, dialog.channelPlanList.Single(c => c.name == "Depot base").existing);
 
                     ui.Answers.Enqueue(proposed);
-                    Ui.Click(dialog, "saveProposedChannelsToolStripMenuItem");
                     ui.Answers.Enqueue(existing);
-                    Ui.Click(dialog, "saveExistingChannelsToolStripMenuItem");
+                    Ui.InCulture("de-DE", () =>
+                    {
+                        Ui.Click(dialog, "saveProposedChannelsToolStripMenuItem");
+                        Ui.Click(dialog, "saveExistingChannelsToolStripMenuItem");
+                    });
                     dialog.Close();
                 });
             }

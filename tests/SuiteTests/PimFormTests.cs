@@ -59,6 +59,11 @@ namespace SuiteTests
                 Assert.Single(ui.Messages);
                 Assert.Contains("FormatException", ui.Messages[0]);
                 form.Close();
+
+                // A decimal-comma machine reads the same file.
+                Ui.InCulture("de-DE", () => form = OpenWithPlan(ui, plan));
+                Assert.Equal(450.5, Ui.Rows(form, "channelPlanDataGridView")[2][1]);
+                form.Close();
             }
         }
 
@@ -130,9 +135,13 @@ namespace SuiteTests
             using (Ui ui = new Ui())
             {
                 PimForm form = OpenWithPlan(ui, plan);
-                Calculate(form);
-                ui.Answers.Enqueue(output);
-                Ui.Click(form, "exportPIMCalculationsToolStripMenuItem");
+                // The file is the same on a decimal-comma machine.
+                Ui.InCulture("de-DE", () =>
+                {
+                    Calculate(form);
+                    ui.Answers.Enqueue(output);
+                    Ui.Click(form, "exportPIMCalculationsToolStripMenuItem");
+                });
                 var rows = Ui.Rows(form, "pimCalcDataGridView");
                 string[] lines = File.ReadAllLines(output);
                 Assert.Equal(rows.Count, lines.Length);

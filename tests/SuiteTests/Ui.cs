@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,6 +97,24 @@ namespace SuiteTests
                 Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for the form");
                 Application.DoEvents();
                 Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action as on a machine set to the culture, new threads included.
+        /// </summary>
+        public static void InCulture(string name, Action action)
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+                CultureInfo.DefaultThreadCurrentCulture = null;
             }
         }
 

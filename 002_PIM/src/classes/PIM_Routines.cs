@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -120,7 +121,7 @@ namespace classes
                         foreach (int i in Enumerable.Range(0, size).OrderBy(i => coefficients[i] < 0))
                         {
                             int k = coefficients[i];
-                            source += (k < 0 ? "-" : source.Length > 0 ? "+" : "") + (Math.Abs(k) > 1 ? Math.Abs(k) + "*" : "") + freqs[subset[i]];
+                            source += (k < 0 ? "-" : source.Length > 0 ? "+" : "") + (Math.Abs(k) > 1 ? Math.Abs(k) + "*" : "") + freqs[subset[i]].ToString(CultureInfo.InvariantCulture);
                         }
                         found.Add(new IMP
                         {
