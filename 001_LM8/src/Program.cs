@@ -513,7 +513,7 @@ namespace LM8
 
             if (json == null)
             {
-                Console.WriteLine("API server is momentarily unavailable. Check your connection and try again", "SITE ID");
+                Console.WriteLine("API server is momentarily unavailable. Check your connection and try again");
                 return -1;
             }
 
@@ -530,7 +530,7 @@ namespace LM8
             }
             catch (Exception)
             {
-                Console.WriteLine("No site records with matching ID", "SITE ID");
+                Console.WriteLine("No site records with matching ID");
                 // An empty SITE array makes the index throw, and that is reported as an unknown
                 // site with -3.
                 return -3;
