@@ -230,7 +230,7 @@ namespace PIM
                             asm.channelList[asm.channelList.Count - 1].tx, asm.channelList[asm.channelList.Count - 1].name);
                 proposedChannelsGridView.DataSource = proposedChannelTable;
                 TimeSpan span = DateTime.Now.Subtract(startTime);
-                LastIterationToolStripLabel.Text = "Last iteration duration: " + span.ToString(); ;
+                LastIterationToolStripLabel.Text = "Last iteration duration: " + span.ToString();
             }
             catch { }
         }
@@ -288,9 +288,9 @@ namespace PIM
                     List<classes.IMP> hitList;
 
                     if (ignoreHitsIfDoConstituteAProposedFrequencyToolStripMenuItem.Checked)
-                        hitList = pimRoutines.PIMCalcV2MultiThread(candidateChannelList, evenOrdercheckBox.Checked, (int)Convert.ToInt16(nbrOfIntermodFrequencies.Value), channel.tx);
+                        hitList = pimRoutines.PIMCalcV2MultiThread(candidateChannelList, evenOrdercheckBox.Checked, Convert.ToInt16(nbrOfIntermodFrequencies.Value), channel.tx);
                     else
-                        hitList = pimRoutines.PIMCalcV2MultiThread(candidateChannelList, evenOrdercheckBox.Checked, (int)Convert.ToInt16(nbrOfIntermodFrequencies.Value));
+                        hitList = pimRoutines.PIMCalcV2MultiThread(candidateChannelList, evenOrdercheckBox.Checked, Convert.ToInt16(nbrOfIntermodFrequencies.Value));
 
                     // hits that do not include the frequency being proposed to be eliminated
                     if (ignoreHitsIfDoConstituteAProposedFrequencyToolStripMenuItem.Checked)
@@ -483,7 +483,6 @@ namespace PIM
             int colNbrWhichHoldsDescritpion=7;
             if (nbrOfSelectedRows > 0)
             {
-                List<long> seletedChannelIDList = new List<long>();
                 for (int i = 0; i < nbrOfSelectedRows; i++)
                 {
                     double selectedFreq = Double.Parse(this.proposedChannelsGridView.SelectedRows[i].Cells[colNbrWhichHoldsTX].Value.ToString());
@@ -515,7 +514,6 @@ namespace PIM
             int colNbrWhichHoldsRX = 2;
             if (nbrOfSelectedRows > 0)
             {
-                List<long> seletedChannelIDList = new List<long>();
                 for (int i = 0; i < nbrOfSelectedRows; i++)
                 {
                     double txFreq = Double.Parse(this.existingChannelsGridView.SelectedRows[i].Cells[colNbrWhichHoldsTX].Value.ToString());
@@ -547,7 +545,6 @@ namespace PIM
             int colNbrWhichHoldsRX = 2;
             if (nbrOfSelectedRows > 0)
             {
-                List<long> seletedChannelIDList = new List<long>();
                 for (int i = 0; i < nbrOfSelectedRows; i++)
                 {
                     double txFreq = Double.Parse(this.availableChannelsDataGridView.SelectedRows[i].Cells[colNbrWhichHoldsTX].Value.ToString());
