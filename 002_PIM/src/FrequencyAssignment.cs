@@ -487,8 +487,8 @@ namespace PIM
                 {
                     double selectedFreq = Double.Parse(this.proposedChannelsGridView.SelectedRows[i].Cells[colNbrWhichHoldsTX].Value.ToString());
                     // Matched on TX alone, so every available channel with that TX moves together.
-                    List < classes.TxRxPair > ll = this.availableChannelList.FindAll(x => x.tx == selectedFreq);
-                    foreach (classes.TxRxPair channel in ll)
+                    List<classes.TxRxPair> matchingChannels = this.availableChannelList.FindAll(x => x.tx == selectedFreq);
+                    foreach (classes.TxRxPair channel in matchingChannels)
                     {
                         // Flags are set on every plan entry equal in name, tx, rx and tolerance,
                         // so duplicates move together.
@@ -496,7 +496,7 @@ namespace PIM
                             if (q.name == channel.name && q.tx == channel.tx && q.rx == channel.rx && q.tolerance == channel.tolerance)
                                 q.existing = 1;
                         this.existingChannelList.Add(channel);
-                        // ll is a separate list from FindAll, so removing from
+                        // matchingChannels is a separate list from FindAll, so removing from
                         // availableChannelList does not alter this enumeration.
                         this.availableChannelList.Remove(channel);
                     }
@@ -520,8 +520,8 @@ namespace PIM
                     double rxFreq = Double.Parse(this.existingChannelsGridView.SelectedRows[i].Cells[colNbrWhichHoldsRX].Value.ToString());
                     // Both TX and RX must match, so channels sharing a TX with different RX stay
                     // where they are.
-                    List<classes.TxRxPair> ll = this.existingChannelList.FindAll(x => x.tx == txFreq).FindAll(y => y.rx == rxFreq);
-                    foreach (classes.TxRxPair channel in ll)
+                    List<classes.TxRxPair> matchingChannels = this.existingChannelList.FindAll(x => x.tx == txFreq).FindAll(y => y.rx == rxFreq);
+                    foreach (classes.TxRxPair channel in matchingChannels)
                     {
                         foreach (classes.TxRxPair q in this.channelPlanList)
                             if (q.name == channel.name && q.tx == channel.tx && q.rx == channel.rx && q.tolerance == channel.tolerance)
@@ -549,8 +549,8 @@ namespace PIM
                 {
                     double txFreq = Double.Parse(this.availableChannelsDataGridView.SelectedRows[i].Cells[colNbrWhichHoldsTX].Value.ToString());
                     double rxFreq = Double.Parse(this.availableChannelsDataGridView.SelectedRows[i].Cells[colNbrWhichHoldsRX].Value.ToString());
-                    List<classes.TxRxPair> ll = this.availableChannelList.FindAll(x => x.tx == txFreq).FindAll(y => y.rx == rxFreq);
-                    foreach (classes.TxRxPair channel in ll)
+                    List<classes.TxRxPair> matchingChannels = this.availableChannelList.FindAll(x => x.tx == txFreq).FindAll(y => y.rx == rxFreq);
+                    foreach (classes.TxRxPair channel in matchingChannels)
                     {
                         foreach (classes.TxRxPair q in this.channelPlanList)
                             if (q.name == channel.name && q.tx == channel.tx && q.rx == channel.rx && q.tolerance == channel.tolerance)

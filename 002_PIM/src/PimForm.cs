@@ -74,9 +74,9 @@ namespace PIM
 
             //readPermissions
             PermissionSet permissionSet = new PermissionSet(PermissionState.None);
-            FileIOPermission writePermission = new FileIOPermission(
+            FileIOPermission readPermission = new FileIOPermission(
                 FileIOPermissionAccess.Read, openFileDialog1.FileName);
-            permissionSet.AddPermission(writePermission);
+            permissionSet.AddPermission(readPermission);
 
             // Aborts when the current domain's grant does not cover reading the chosen path.
             if (!permissionSet.IsSubsetOf(AppDomain.CurrentDomain.PermissionSet))
